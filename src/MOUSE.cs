@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using Math = System.Math;
+/// <summary>
+/// Keeps the system cursor shown for as long as this component is enabled.
+/// </summary>
+[Serializable]
+public class MOUSE : MonoBehaviour {
+    public MOUSE () {}
+
+    public virtual void Start () {
+        Cursor.visible = true;
+    }
+
+    public virtual void Update () {
+        // Setting this every frame restores visibility if anything hides the cursor between
+        // frames.
+        Cursor.visible = true;
+    }
+
+    public virtual void Main () {}
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+
+/// <summary>
+/// Reunion chapter zone. The first entry plays audio, swaps B3 zones for B4 zones and shows the
+/// reunion text.
+/// </summary>
+public class SisterReunionTriggerThree : MonoBehaviour {
+	public AudioClip Sound;
+	private bool hasPlayed=false;
+	void Start () {
+	
+	}
+	
+	void OnTriggerEnter () {
+		// This is a per-instance field, so a scene reload arms the zone again.
+		if (hasPlayed==false){
+			GetComponent<AudioSource>().Play();
+			hasPlayed=true;
+			// If Find returns null because a name is wrong or its object is inactive, the call
+			// throws and the remaining steps do not run.
+			GameObject.Find("VO trigger B3a").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3b").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3d").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3e").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3f").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3g").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3h").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3i").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3j").GetComponent<Collider>().enabled=false;
+			// Assignments run in order, so this enable overrides the disable above and B3a stays
+			// enabled.
+			GameObject.Find("VO trigger B3a").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4b").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4d").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4e").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4f").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4g").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4h").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4i").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4j").GetComponent<Collider>().enabled=true;
+			Subtitles.show("The birth of the sisters was also the birth of the lie. The mountain softened and the sea parted when they gazed upon their obligations. They raised them in secret for many years. When the sisters were of age, they were reunited in a delta. When they touched, they knew their destiny, and so they began to plot.",24,Color.yellow, true);
+		}
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+
+/// <summary>
+/// Reunion chapter zone. It fires once, switching the B3 zones off and the listed B4 zones on.
+/// </summary>
+public class SisterReunionTriggerTwo : MonoBehaviour {
+	public AudioClip Sound;
+	private bool hasPlayed=false;
+	void Start () {
+	
+	}
+	
+	void OnTriggerEnter () {
+		// The flag resets only when the scene reloads, because it is a per-instance field.
+		if (hasPlayed==false){
+			GetComponent<AudioSource>().Play();
+			hasPlayed=true;
+			// A missing or inactive name makes Find return null. The call then throws and skips
+			// the rest, including the subtitle.
+			GameObject.Find("VO trigger B3a").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3c").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3d").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3e").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3f").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3g").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3h").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3i").GetComponent<Collider>().enabled=false;
+			GameObject.Find("VO trigger B3j").GetComponent<Collider>().enabled=false;
+			// This is a later write to the same collider, so B3a ends enabled after this method.
+			GameObject.Find("VO trigger B3a").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4c").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4d").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4e").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4f").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4g").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4h").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4i").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4j").GetComponent<Collider>().enabled=true;
+			Subtitles.show("The birth of the sisters was also the birth of the lie. The mountain softened and the sea parted when they gazed upon their obligations. They raised them in secret for many years. When the sisters were of age, they were reunited in a delta. When they touched, they knew their destiny, and so they began to plot.",24,Color.yellow, true);
+		}
+	}
+	
+	void Update () {
+	
+	}
+}

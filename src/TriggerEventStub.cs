@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using Math = System.Math;
+/// <summary>
+/// Declares empty trigger enter and exit handlers. Attaching it adds no behaviour.
+/// </summary>
+[Serializable]
+public class TriggerEventStub : MonoBehaviour {
+    public TriggerEventStub () {}
+
+    public virtual void Start () {}
+    public virtual void OnTriggerEnter () {}
+    public virtual void OnTriggerExit () {}
+    public virtual void Update () {}
+    public virtual void Main () {}
+}
