@@ -27,8 +27,7 @@ public class SisterReunionTriggerFive : MonoBehaviour {
 			GameObject.Find("VO trigger B3h").GetComponent<Collider>().enabled=false;
 			GameObject.Find("VO trigger B3i").GetComponent<Collider>().enabled=false;
 			GameObject.Find("VO trigger B3j").GetComponent<Collider>().enabled=false;
-			// This runs after the disable of B3a, so B3a finishes enabled.
-			GameObject.Find("VO trigger B3a").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4a").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4b").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4c").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4d").GetComponent<Collider>().enabled=true;

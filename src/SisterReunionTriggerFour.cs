@@ -26,8 +26,7 @@ public class SisterReunionTriggerFour : MonoBehaviour {
 			GameObject.Find("VO trigger B3h").GetComponent<Collider>().enabled=false;
 			GameObject.Find("VO trigger B3i").GetComponent<Collider>().enabled=false;
 			GameObject.Find("VO trigger B3j").GetComponent<Collider>().enabled=false;
-			// The last write wins, so B3a is left enabled even though it was disabled above.
-			GameObject.Find("VO trigger B3a").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4a").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4b").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4c").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4e").GetComponent<Collider>().enabled=true;

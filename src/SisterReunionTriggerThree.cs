@@ -27,9 +27,7 @@ public class SisterReunionTriggerThree : MonoBehaviour {
 			GameObject.Find("VO trigger B3h").GetComponent<Collider>().enabled=false;
 			GameObject.Find("VO trigger B3i").GetComponent<Collider>().enabled=false;
 			GameObject.Find("VO trigger B3j").GetComponent<Collider>().enabled=false;
-			// Assignments run in order, so this enable overrides the disable above and B3a stays
-			// enabled.
-			GameObject.Find("VO trigger B3a").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4a").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4b").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4d").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4e").GetComponent<Collider>().enabled=true;

@@ -26,8 +26,7 @@ public class SisterReunionTriggerTwo : MonoBehaviour {
 			GameObject.Find("VO trigger B3h").GetComponent<Collider>().enabled=false;
 			GameObject.Find("VO trigger B3i").GetComponent<Collider>().enabled=false;
 			GameObject.Find("VO trigger B3j").GetComponent<Collider>().enabled=false;
-			// This is a later write to the same collider, so B3a ends enabled after this method.
-			GameObject.Find("VO trigger B3a").GetComponent<Collider>().enabled=true;
+			GameObject.Find("VO trigger B4a").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4c").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4d").GetComponent<Collider>().enabled=true;
 			GameObject.Find("VO trigger B4e").GetComponent<Collider>().enabled=true;
