@@ -4,8 +4,8 @@ using UnityEngine;
 using Object = UnityEngine.Object;
 using Math = System.Math;
 /// <summary>
-/// Narrates three subtitles from Start. Audio is played only in OnAwake, which is guarded by
-/// hasPlayed.
+/// Narrates three subtitles from Start, which also starts OnAwake: the audio is played there,
+/// guarded by hasPlayed.
 /// </summary>
 [Serializable]
 public class AllenbergArchiveNarrator : MonoBehaviour {
@@ -19,6 +19,7 @@ public class AllenbergArchiveNarrator : MonoBehaviour {
     /// the whole routine lasts 3+27+25+31 = 86 s.
     /// </summary>
     public virtual IEnumerator Start () {
+        StartCoroutine(OnAwake());
         yield return new WaitForSeconds(3);
         Subtitles.show("The official documents of Allenberg are sparse, but what we know about the Kestler family is almost wholly contained within them. A ledger of tool check in and check out has many entries for one John Kestler before March 1st, 1815, but none after that same day. We know that he was a simple farmer, and that his ability to cultivate turnips and other root vegetables was well-respected in the community.", 26.0f, Color.yellow, true);
         // Each wait is 1 s longer than the preceding subtitle's 26 s or 24 s.
