@@ -42,7 +42,7 @@ public class CreationPropheciesVoTriggerFive : MonoBehaviour {
             GameObject.Find("VO trigger B3b").GetComponent<Collider>().enabled = true;
             GameObject.Find("VO trigger B3c").GetComponent<Collider>().enabled = true;
             GameObject.Find("VO trigger B3d").GetComponent<Collider>().enabled = true;
-            GameObject.Find("VO trigger B3e").GetComponent<Collider>().enabled = true;
+            GameObject.Find("VO trigger B3f").GetComponent<Collider>().enabled = true;
             GameObject.Find("VO trigger B3g").GetComponent<Collider>().enabled = true;
             GameObject.Find("VO trigger B3h").GetComponent<Collider>().enabled = true;
             GameObject.Find("VO trigger B3i").GetComponent<Collider>().enabled = true;

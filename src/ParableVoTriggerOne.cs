@@ -33,7 +33,7 @@ public class ParableVoTriggerOne : MonoBehaviour {
             GameObject.Find("VO trigger B1c").GetComponent<Collider>().enabled = false;
             GameObject.Find("VO trigger B1d").GetComponent<Collider>().enabled = false;
             GameObject.Find("VO trigger B1e").GetComponent<Collider>().enabled = false;
-            GameObject.Find("VO trigger B1f").GetComponent<Collider>().enabled = false;
+            GameObject.Find("VO trigger B1g").GetComponent<Collider>().enabled = false;
             GameObject.Find("VO trigger B1h").GetComponent<Collider>().enabled = false;
             GameObject.Find("VO trigger B1i").GetComponent<Collider>().enabled = false; 
             GameObject.Find("VO trigger B1j").GetComponent<Collider>().enabled = false;

@@ -7,46 +7,42 @@ using Xunit;
 public class NarrationTests : Play {
     static readonly string Yellow = "label shown in " + Color.yellow;
 
-    // Each chapter zone script with its chapter and the seconds after entry at which its subtitle
-    // changes: chapters 1 and 3 show one that then hides, the others a second one.
+    // Each chapter zone script with its chapter, the seconds after entry at which its subtitle
+    // changes (chapters 1 and 3 show one that then hides, the others a second one) and the letter
+    // of its own zone, which it leaves open in its chapter and shut in the next.
     public static IEnumerable<object[]> ChapterZones () {
-        foreach (string n in new[] { "One", "Two", "Three", "Four", "Five" }) {
-            yield return new object[] { "ParableVoTrigger" + n, 1, 23.0 };
-            yield return new object[] { "CreationPropheciesVoTrigger" + n, 2, 21.0 };
-            yield return new object[] { "ProphecyNarrationTrigger" + n, 2, 21.0 };
-            yield return new object[] { "SisterReunionTrigger" + n, 3, 24.0 };
-        }
-        foreach (string s in new[] { "", "Alt", "Later", "Final", "End" })
-            yield return new object[] { $"SisterBirth{s}VoTrigger", 3, 24.0 };
-        foreach (string s in new[] { "", "Second", "Third", "Fourth", "Alt" })
-            yield return new object[] { $"SunWatch{s}VoTrigger", 4, 20.0 };
-        foreach (string s in new[] { "All", "SkipF", "SkipG", "SkipH", "SkipI" })
-            yield return new object[] { "SunPhaseTrigger" + s, 4, 20.0 };
-        foreach (char c in "efghij")
-            yield return new object[] { "MountainRefusalCueExceptB5" + c, 5, 18.0 };
-        foreach (char c in "ABCD")
-            yield return new object[] { "SeaPhaseTriggerSkip" + c, 5, 18.0 };
-        foreach (char c in "abcde")
-            yield return new object[] { "DeepFadeCueExceptB6" + c, 6, 26.5 };
-        foreach (string s in new[] { "", "SkipG", "SkipH", "SkipI", "SkipJ" })
-            yield return new object[] { "EireenVoiceTrigger" + s, 6, 26.5 };
+        string[] numbers = { "One", "Two", "Three", "Four", "Five" };
+        IEnumerable<object[]> Zones (int chapter, double change, string letters, string script, IEnumerable<string> parts) =>
+            parts.Zip(letters, (part, letter) => new object[] { script.Replace("*", part), chapter, change, letter });
+        return Zones(1, 23.0, "fghij", "ParableVoTrigger*", numbers)
+            .Concat(Zones(2, 21.0, "abcde", "CreationPropheciesVoTrigger*", numbers))
+            .Concat(Zones(2, 21.0, "fghij", "ProphecyNarrationTrigger*", numbers))
+            .Concat(Zones(3, 24.0, "abcde", "SisterReunionTrigger*", numbers))
+            .Concat(Zones(3, 24.0, "fghij", "SisterBirth*VoTrigger", new[] { "", "Alt", "Later", "Final", "End" }))
+            .Concat(Zones(4, 20.0, "abcde", "SunWatch*VoTrigger", new[] { "", "Alt", "Second", "Third", "Fourth" }))
+            .Concat(Zones(4, 20.0, "fghij", "SunPhaseTrigger*", new[] { "SkipF", "SkipG", "SkipH", "SkipI", "All" }))
+            .Concat(Zones(5, 18.0, "abcd", "SeaPhaseTriggerSkip*", new[] { "A", "B", "C", "D" }))
+            .Concat(Zones(5, 18.0, "efghij", "MountainRefusalCueExceptB5*", "efghij".Select(c => c.ToString())))
+            .Concat(Zones(6, 26.5, "abcde", "DeepFadeCueExceptB6*", "abcde".Select(c => c.ToString())))
+            .Concat(Zones(6, 26.5, "fghij", "EireenVoiceTrigger*", new[] { "", "SkipG", "SkipH", "SkipI", "SkipJ" }));
     }
 
     [Theory, MemberData(nameof(ChapterZones))]
-    public void ChapterZonePlaysOnceClosesItsChapterAndOpensTheNext (string script, int chapter, double change) {
-        Build($"narrator: {script} AudioSource Collider\n" + string.Concat("abcdefghij".Select(c =>
-            $"VO trigger B{chapter}{c}: Collider\nVO trigger B{chapter + 1}{c}: -Collider\n")));
+    public void ChapterZonePlaysOnceClosesItsChapterAndOpensTheNextButItsOwnLetter (string script, int chapter, double change, char letter) {
+        string zone = $"VO trigger B{chapter}{letter}";
+        Build($"{zone}: {script} AudioSource Collider\n" + string.Concat("abcdefghij".Select(c =>
+            (c == letter ? "" : $"VO trigger B{chapter}{c}: Collider\n") + $"VO trigger B{chapter + 1}{c}: -Collider\n")));
         RunUntil(1);
-        Enter("narrator");
+        Enter(zone);
         RunUntil(2);
-        Enter("narrator");
+        Enter(zone);
         RunUntil(3 + change);
 
-        int Open (int b) => "abcdefghij".Count(c => Enabled($"VO trigger B{b}{c}"));
-        Assert.Equal(1, Open(chapter));
-        Assert.Equal(chapter == 6 ? 0 : 9, Open(chapter + 1));
-        Assert.Equal(1, Count("narrator: AudioSource plays"));
-        Saw(1, "narrator: AudioSource plays");
+        string Open (int b) => string.Concat("abcdefghij".Where(c => Enabled($"VO trigger B{b}{c}")));
+        Assert.Equal(letter.ToString(), Open(chapter));
+        Assert.Equal(chapter == 6 ? "" : "abcdefghij".Replace(letter.ToString(), ""), Open(chapter + 1));
+        Assert.Equal(1, Count($"{zone}: AudioSource plays"));
+        Saw(1, $"{zone}: AudioSource plays");
         Saw(1, Yellow);
         Saw(1 + change, chapter is 1 or 3 ? "label hidden" : Yellow);
     }

@@ -7,12 +7,12 @@ using Xunit;
 public class RuleTests : Play {
     [Fact]
     public void AZoneClosedByAnotherDoesNotFire () {
-        Build("VO trigger B1g: ParableVoTriggerOne AudioSource Collider\nVO trigger B1a: ParableVoTriggerTwo AudioSource Collider\n" +
-            string.Concat("bcdefhij".Select(c => $"VO trigger B1{c}: Collider\n")) +
+        Build("VO trigger B1f: ParableVoTriggerOne AudioSource Collider\nVO trigger B1g: ParableVoTriggerTwo AudioSource Collider\n" +
+            string.Concat("abcdehij".Select(c => $"VO trigger B1{c}: Collider\n")) +
             string.Concat("abcdeghij".Select(c => $"VO trigger B2{c}: -Collider\n")));
+        Enter("VO trigger B1f");
         Enter("VO trigger B1g");
-        Enter("VO trigger B1a");
-        Assert.Equal(0, Count("VO trigger B1a: AudioSource plays"));
+        Assert.Equal(0, Count("VO trigger B1g: AudioSource plays"));
     }
 
     [Fact]
