@@ -7,6 +7,7 @@ public class message9a : MonoBehaviour {
 	public string message;
 	public bool displayMessage;
 	public float displayTime;
+	int entries;
 	
 	
 	public message9a () {
@@ -18,10 +19,11 @@ public class message9a : MonoBehaviour {
 	
 	public IEnumerator OnTriggerEnter() {
 		displayMessage = true;
-		// Each entry starts its own timer, and the first timer to finish hides the text even if a
-		// later entry is still running.
+		// Each entry starts its own timer; only the latest entry's timer hides the text.
+		int entry = ++entries;
 		yield return new WaitForSeconds(displayTime);
-		displayMessage = false;
+		if (entry == entries)
+			displayMessage = false;
 		}
 	
 	public void OnGUI() {
