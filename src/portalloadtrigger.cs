@@ -3,6 +3,8 @@ using System.Collections;
    [System.Serializable]
 public class portalloadtrigger : MonoBehaviour
 {
+  bool loading;
+
   public void Start()
 	{
 
@@ -10,9 +12,13 @@ public class portalloadtrigger : MonoBehaviour
 	
     public IEnumerator OnTriggerEnter()
     {
-    // Every trigger entry starts another async load; there is no guard.
+    // An entry while the load is still running starts no second load.
+    if (loading)
+      yield break;
+    loading = true;
     AsyncOperation async = Application.LoadLevelAsync("marginalia hellscape");
       yield return async;
+    loading = false;
          Debug.Log("Loading complete");
     }
 	
