@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Math = System.Math;
 /// <summary>
 /// Narrates three subtitles from Start, which also starts OnAwake: the audio is played there,
 /// guarded by hasPlayed.

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Math = System.Math;
 /// <summary>
 /// Plays its voice-over once per instance, then disables the listed B6 trigger colliders and shows
 /// two subtitles in sequence.

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Math = System.Math;
 /// <summary>
 /// Same sequence as EireenVoiceTrigger, but it leaves B6g out of the disable list.
 /// </summary>

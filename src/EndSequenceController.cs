@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Math = System.Math;
 /// <summary>
 /// Plays once, then cuts back and forth between the "camera end" camera and the player cameras.
 /// Between cuts it reveals REDHOUSE objects, moves TeleportTarget and finally loads scene 1.

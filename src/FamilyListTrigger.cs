@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Math = System.Math;
 /// <summary>
 /// Plays once and shows a single 47 s subtitle. It has no yields, so it runs synchronously rather
 /// than as a coroutine.

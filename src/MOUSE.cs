@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Math = System.Math;
 /// <summary>
 /// Keeps the system cursor shown for as long as this component is enabled.
 /// </summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Math = System.Math;
 /// <summary>
 /// Plays its voice-over once, disables the R1 triggers and shows three subtitles 18 s apart.
 /// </summary>

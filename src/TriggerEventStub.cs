@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Math = System.Math;
 /// <summary>
 /// Declares empty trigger enter and exit handlers. Attaching it adds no behaviour.
 /// </summary>
