@@ -10,8 +10,6 @@ public class AllenbergArchiveNarrator : MonoBehaviour {
     public AudioClip Sound;
     private bool hasPlayed;
 
-    public AllenbergArchiveNarrator () {}
-
     /// <summary>
     /// Start returning IEnumerator runs as a coroutine. The first subtitle appears after 3 s, and
     /// the whole routine lasts 3+27+25+31 = 86 s.

@@ -10,8 +10,6 @@ public class EireenVoiceTrigger : MonoBehaviour {
     public AudioClip Sound;
     private bool hasPlayed;
 
-    public EireenVoiceTrigger () {}
-
     public virtual void Start () {}
     /// <summary>
     /// Returning IEnumerator makes Unity run this as a coroutine. Each named object must exist and

@@ -9,8 +9,6 @@ public class EireenVoiceTriggerSkipG : MonoBehaviour {
     public AudioClip Sound;
     private bool hasPlayed;
 
-    public EireenVoiceTriggerSkipG () {}
-
     public virtual void Start () {}
     /// <summary>
     /// Runs as a coroutine. A missing or inactive named object makes Find return null, which throws

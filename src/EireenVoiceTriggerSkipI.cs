@@ -9,8 +9,6 @@ public class EireenVoiceTriggerSkipI : MonoBehaviour {
     public AudioClip Sound;
     private bool hasPlayed;
 
-    public EireenVoiceTriggerSkipI () {}
-
     public virtual void Start () {}
     /// <summary>
     /// Runs as a coroutine. A missing or inactive named object makes Find return null, which throws

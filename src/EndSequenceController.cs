@@ -11,8 +11,6 @@ public class EndSequenceController : MonoBehaviour {
     public AudioClip Sound;
     private bool hasPlayed;
 
-    public EndSequenceController () {}
-
     public virtual void Start () {}
     /// <summary>
     /// Runs as a coroutine. Every named object must be present and active when its line runs, or

@@ -9,8 +9,6 @@ public class FamilyListTrigger : MonoBehaviour {
     public AudioClip Sound;
     private bool hasPlayed;
 
-    public FamilyListTrigger () {}
-
     public virtual void Start () {}
     /// <summary>
     /// A missing or inactive R2 object makes Find return null and throws here, before the subtitle

@@ -5,8 +5,6 @@ using UnityEngine;
 /// </summary>
 [Serializable]
 public class MOUSE : MonoBehaviour {
-    public MOUSE () {}
-
     public virtual void Start () {
         Cursor.visible = true;
     }

@@ -9,8 +9,6 @@ public class StormMemoryTrigger : MonoBehaviour {
     public AudioClip Sound;
     private bool hasPlayed;
 
-    public StormMemoryTrigger () {}
-
     public virtual void Start () {}
     /// <summary>
     /// Runs as a coroutine. Any missing or inactive R1 object makes Find return null and throws

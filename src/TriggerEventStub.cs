@@ -5,8 +5,6 @@ using UnityEngine;
 /// </summary>
 [Serializable]
 public class TriggerEventStub : MonoBehaviour {
-    public TriggerEventStub () {}
-
     public virtual void Start () {}
     public virtual void OnTriggerEnter () {}
     public virtual void OnTriggerExit () {}
