@@ -34,60 +34,47 @@ public IEnumerator Start () {
  // 80 s, and the final scene loads at about 175.5 s after Start.
  yield return new WaitForSeconds (50);
 	glasscrack1.Play();
- var crack1 = GameObject.Find("ENDCRACK1").GetComponent<Renderer>();
-	    crack1.enabled = true;
+	GameObject.Find("ENDCRACK1").GetComponent<Renderer>().enabled = true;
  yield return new WaitForSeconds (10);
     glasscrack2.Play();
- var crack2 = GameObject.Find("ENDCRACK2").GetComponent<Renderer>();
-	    crack2.enabled = true;
+    GameObject.Find("ENDCRACK2").GetComponent<Renderer>().enabled = true;
 	 yield return new WaitForSeconds (20);
 	 glasscrack3.Play();
-var crack3 = GameObject.Find("ENDCRACK3").GetComponent<Renderer>();
-	    crack3.enabled = true;
+	 GameObject.Find("ENDCRACK3").GetComponent<Renderer>().enabled = true;
 	    yield return new WaitForSeconds (15);
 	glasscrack4.Play();
 	    // The fourth crack image shows half a second after its sound begins.
 	    yield return new WaitForSeconds (0.5f);
-     var crack4 = GameObject.Find("ENDCRACK4").GetComponent<Renderer>();
-	    crack4.enabled = true;
+	    GameObject.Find("ENDCRACK4").GetComponent<Renderer>().enabled = true;
 	    yield return new WaitForSeconds (30);
 	glasscrack5.Play();
- var crack5 = GameObject.Find("ENDCRACK5").GetComponent<Renderer>();
-	    crack5.enabled = true;
+	GameObject.Find("ENDCRACK5").GetComponent<Renderer>().enabled = true;
 	    yield return new WaitForSeconds (25);
 	glasscrack6.Play();
-var crack6 = GameObject.Find("ENDCRACK6").GetComponent<Renderer>();
-	    crack6.enabled = true;
+	GameObject.Find("ENDCRACK6").GetComponent<Renderer>().enabled = true;
 yield return new WaitForSeconds (2);
 	glasscrack7long.Play();
- var crack7 = GameObject.Find("ENDCRACK7").GetComponent<Renderer>();
-	    crack7.enabled = true;
+	GameObject.Find("ENDCRACK7").GetComponent<Renderer>().enabled = true;
 	    yield return new WaitForSeconds (4);
 	glasscrack8.Play();
-	 var crack8 = GameObject.Find("ENDCRACK8").GetComponent<Renderer>();
-	    crack8.enabled = true;
+	GameObject.Find("ENDCRACK8").GetComponent<Renderer>().enabled = true;
 	yield return new WaitForSeconds (1);
 	glasscrack9.Play();
- var crack9 = GameObject.Find("ENDCRACK9").GetComponent<Renderer>();
-	    crack9.enabled = true;
+	GameObject.Find("ENDCRACK9").GetComponent<Renderer>().enabled = true;
 	    yield return new WaitForSeconds (4);
 	// Reuses the first crack sound for the tenth crack.
 	glasscrack1.Play();
- var crack10 = GameObject.Find("ENDCRACK10").GetComponent<Renderer>();
-	    crack10.enabled = true;
+	GameObject.Find("ENDCRACK10").GetComponent<Renderer>().enabled = true;
 	
  yield return new WaitForSeconds (10);
 	glasscrack10long.Play();
- var crack11 = GameObject.Find("ENDCRACK11").GetComponent<Renderer>();
-	    crack11.enabled = true;
+	GameObject.Find("ENDCRACK11").GetComponent<Renderer>().enabled = true;
 	yield return new WaitForSeconds (2);
 	glasscrack7long.Play();
-	 var crack12 = GameObject.Find("ENDCRACK12").GetComponent<Renderer>();
-	    crack12.enabled = true;
+	GameObject.Find("ENDCRACK12").GetComponent<Renderer>().enabled = true;
 	    yield return new WaitForSeconds (2);
 	glasscrack1.Play();
-	 var crack13 = GameObject.Find("ENDCRACK13").GetComponent<Renderer>();
-	    crack13.enabled = true;
+	GameObject.Find("ENDCRACK13").GetComponent<Renderer>().enabled = true;
 // Loads only after the thirteenth crack is shown; every ENDCRACK object must exist or Find fails
 // partway through the sequence.
 Application.LoadLevel("finalhell");
