@@ -11,8 +11,7 @@ public void Start () {
 public void OnTriggerEnter(){
 // Every entry moves the target to a fixed world position; there is no once-only guard here.
 TeleportTarget.transform.position = new Vector3(-115,268,430);
-   GetComponent<AudioSource>().volume = (1);
-    GetComponent<AudioSource>().volume = (1);
+GetComponent<AudioSource>().volume = 1;
 }
 
 
